@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class Equipment : MonoBehaviour
+{
+    public int equipedCoquilleHitpoints;
+
+    public int GetEquipedCoquilleHitpoints()
+    {
+        return equipedCoquilleHitpoints;
+    }
+}
