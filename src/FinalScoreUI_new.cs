@@ -20,7 +20,7 @@ public class FinalScoreUI_new : MonoBehaviour
         int i3 = score - i2 * 100;
         int i4 = Mathf.FloorToInt(i3 / 10f);
         scoresLetters[2].sprite = numbers[i4];
-        int i5 = Mathf.FloorToInt(i3 - i4 * 10);
+        int i5 = i3 - i4 * 10;
         scoresLetters[3].sprite = numbers[i5];
     }
 }
