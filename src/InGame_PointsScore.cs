@@ -28,7 +28,7 @@ public class InGame_PointsScore : MonoBehaviour
             transform.position = pos;
         }
 
-        transform.gameObject.SetActive(false);
+        gameObject.SetActive(false);
     }
 
     internal void SetScore(int score)
