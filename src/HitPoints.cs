@@ -14,9 +14,9 @@ public class HitPoints : MonoBehaviour
     }
 
 
-    void ActivateDots(int v)
+    void ActivateDots(int count)
     {
-        for (int i = 0; i < v; i++)
+        for (int i = 0; i < count; i++)
         {
             dots[i].GetComponent<SpriteRenderer>().sprite = white;
             dots[i].SetActive(true);
